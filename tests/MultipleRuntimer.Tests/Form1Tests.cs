@@ -66,12 +66,16 @@ namespace MultipleRuntimer.Tests
         }
 
         /// <summary>
-        /// Picks the device at the index of the sorted device files in the slot's dropdown.
+        /// Drops the slot's list down and picks the entry of the device (0 is the empty entry, then
+        /// the device files in order of name), as a user does.
         /// </summary>
-        DeviceDropdown Pick(int slot, int device)
+        DeviceDropdown Pick(int slot, int entry)
         {
             DeviceDropdown dropdown = Find<DeviceDropdown>("deviceDropdown" + slot);
-            dropdown.ListIndex = device;
+            ComboBox list = (ComboBox)dropdown.Controls[0];
+            list.DroppedDown = true;
+            list.SelectedIndex = entry;
+            list.DroppedDown = false;
             return dropdown;
         }
 
@@ -130,7 +134,7 @@ namespace MultipleRuntimer.Tests
             ShowForm();
             for (int slot = 1; slot <= 4; slot++)
             {
-                Pick(slot, slot - 1);
+                Pick(slot, slot);
             }
             Func<int, Label> label = slot => Find<Label>("label" + slot);
             Func<int, BufferView> view = slot => Find<BufferView>("bufferView" + slot);
@@ -151,11 +155,11 @@ namespace MultipleRuntimer.Tests
             ShowForm();
             Label label = Find<Label>("label1");
             Func<string> state = () => label.Text + " " + label.BackColor.Name;
-            Pick(1, 0);
+            Pick(1, 1);
             Assert.Equal(new[] {
                 "NG Yellow", "NG Yellow", "NG Yellow", "NG Yellow", "NG Red", "NG Red",
                 "OK Lime", "NG Yellow", "NG Yellow", "NG Yellow", "NG Yellow" }, Watch("a", 11, state));
-            Pick(1, 1);
+            Pick(1, 2);
             Assert.Equal(new[] { "NG Yellow" }, Watch("b", 1, state));
         }
 
@@ -167,7 +171,7 @@ namespace MultipleRuntimer.Tests
             WriteDevice("camera", "pass narrow.png", "fail", "pass wide.png", "pass");
             ShowForm();
             BufferView view = Find<BufferView>("bufferView2");
-            Pick(2, 0);
+            Pick(2, 1);
             Assert.Equal(new[] { 10, 10, 30, 30 }, Watch("camera", 4, () => view.Buffer.Bitmap.Width));
         }
 
@@ -176,10 +180,10 @@ namespace MultipleRuntimer.Tests
         {
             WriteDevice("camera", "pass");
             ShowForm();
-            DeviceDropdown dropdown = Pick(3, 0);
+            DeviceDropdown dropdown = Pick(3, 1);
             VsDevice device = dropdown.Device;
             Assert.True(device.IsConnected);
-            dropdown.ListIndex = -1;
+            Pick(3, 0);
             Assert.False(device.IsConnected);
         }
 
@@ -189,8 +193,8 @@ namespace MultipleRuntimer.Tests
             WriteDevice("left", Enumerable.Repeat("pass", 50).ToArray());
             WriteDevice("right", Enumerable.Repeat("fail", 50).ToArray());
             ShowForm();
-            VsDevice left = Pick(2, 0).Device;
-            VsDevice right = Pick(4, 1).Device;
+            VsDevice left = Pick(2, 1).Device;
+            VsDevice right = Pick(4, 2).Device;
             Assert.Single(Watch("right", 1, () => 0));
             m_Form.Close();
             Assert.False(left.IsConnected);
