@@ -51,9 +51,6 @@ namespace MultipleRuntimer
             m_RepCon2.NewReport += new EventHandler<ReportConnectionEventArgs>(m_RepCon2_NewReport);
             m_RepCon3.NewReport += new EventHandler<ReportConnectionEventArgs>(m_RepCon3_NewReport);
             m_RepCon4.NewReport += new EventHandler<ReportConnectionEventArgs>(m_RepCon4_NewReport);
-            deviceDropdown1.DeviceSelected += new Visionscape.Display.Devices.DeviceSelectedHandler(deviceDropdown1_DeviceSelected);
-            
-            deviceDropdown2.DeviceSelected += new Visionscape.Display.Devices.DeviceSelectedHandler(deviceDropdown2_DeviceSelected);
             deviceDropdown3.DeviceSelected += new Visionscape.Display.Devices.DeviceSelectedHandler(deviceDropdown3_DeviceSelected);
             deviceDropdown4.DeviceSelected += new Visionscape.Display.Devices.DeviceSelectedHandler(deviceDropdown4_DeviceSelected);
         }
@@ -68,6 +65,8 @@ namespace MultipleRuntimer
             {
                 if (m_Dev1 != null && m_Dev1.IsConnected == true)
                 {
+                    Visionscape.Devices.DeviceHelper.StopAll(m_Dev1);
+                    m_RepCon1.Disconnect();
                     m_Dev1.Disconnect();
                     m_Dev1 = null;
                 }
@@ -94,6 +93,8 @@ namespace MultipleRuntimer
             {
                 if (m_Dev2 != null && m_Dev2.IsConnected == true)
                 {
+                    Visionscape.Devices.DeviceHelper.StopAll(m_Dev2);
+                    m_RepCon2.Disconnect();
                     m_Dev2.Disconnect();
                     m_Dev2 = null;
                 }
@@ -114,6 +115,8 @@ namespace MultipleRuntimer
             {
                 if (m_Dev3 != null && m_Dev3.IsConnected == true)
                 {
+                    Visionscape.Devices.DeviceHelper.StopAll(m_Dev3);
+                    m_RepCon3.Disconnect();
                     m_Dev3.Disconnect();
                     m_Dev3 = null;
                 }
@@ -135,6 +138,8 @@ namespace MultipleRuntimer
             {
                 if (m_Dev4 != null && m_Dev4.IsConnected == true)
                 {
+                    Visionscape.Devices.DeviceHelper.StopAll(m_Dev4);
+                    m_RepCon4.Disconnect();
                     m_Dev4.Disconnect();
                     m_Dev4 = null;
                 }
