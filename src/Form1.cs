@@ -162,8 +162,7 @@ namespace MultipleRuntimer
         /// </summary>
         private void m_RepCon1_NewReport(object sender, ReportConnectionEventArgs e)
         {
-            bool pass = e.Report.InspectionStats.Passed;
-            if (pass)
+            if (e.Report.InspectionStats.Passed)
             {
                 failCount1 = 0;
                 label1.Text = "OK";
@@ -198,8 +197,7 @@ namespace MultipleRuntimer
 
         private void m_RepCon2_NewReport(object sender, ReportConnectionEventArgs e)
         {
-            bool pass = e.Report.InspectionStats.Passed;
-            if (pass)
+            if (e.Report.InspectionStats.Passed)
             {
                 failCount2 = 0;
                 label2.Text = "OK";
@@ -230,8 +228,7 @@ namespace MultipleRuntimer
         }
         private void m_RepCon3_NewReport(object sender, ReportConnectionEventArgs e)
         {
-            bool pass = e.Report.InspectionStats.Passed;
-            if (pass)
+            if (e.Report.InspectionStats.Passed)
             {
                 failCount3 = 0;
                 label3.Text = "OK";
@@ -262,8 +259,7 @@ namespace MultipleRuntimer
         }
         private void m_RepCon4_NewReport(object sender, ReportConnectionEventArgs e)
         {
-            bool pass = e.Report.InspectionStats.Passed;
-            if (pass)
+            if (e.Report.InspectionStats.Passed)
             {
                 failCount4 = 0;
                 label4.Text = "OK";
